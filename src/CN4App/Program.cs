@@ -1,0 +1,11 @@
+namespace CN4App
+{
+    static class Program
+    {
+        [System.STAThread]
+        static void Main()
+        {
+            System.Windows.Forms.Application.Run(new Form1());
+        }
+    }
+}
