@@ -1417,6 +1417,9 @@ namespace CN4App
             }
             catch (Exception ex)
             {
+                // The counter and its timer were started above, so they are stopped again.
+                ArryMeasTimer[ch].Enabled = false;
+                Tusbs03cn4.Tusbs03cn4_Counter_Stop(DevId, ch);
                 System.Windows.Forms.MessageBox.Show(ex.Message);
                 return;
             }
@@ -1739,9 +1742,9 @@ namespace CN4App
             switch (CntMode[ch])
             {
                 // The timer is disabled in this state, so this branch runs only if a tick arrives
-                // after the mode changes back to Wait.
+                // after the mode changes back to Wait, and it stops the timer.
                 case CntModeVal.Wait: //入力待ち
-                    ArryTimerSel[ch].Enabled = false;
+                    ArryMeasTimer[ch].Enabled = false;
                     break;
 
                 case CntModeVal.Mon_FreeCount: //フリーカウント

@@ -249,5 +249,6 @@ public class Form1Tests : IDisposable
         Directory.CreateDirectory(dir);
         Assert.Contains("run_CH1_001.dat", message);
         Assert.Equal("ログ開始", form.LogBtn1.Text);
+        Assert.False(form.MeasTimer1.Enabled);
     }
 }
