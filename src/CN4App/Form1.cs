@@ -1618,8 +1618,8 @@ namespace CN4App
         private void Tim_FreeCount(byte ch)
         {
             short retval;
-            int[] CntVal = new int[1];
-            int[] AddrVal = new int[1];
+            int[] DataH = new int[1];
+            int[] DataL = new int[1];
             short rdCnt;
             short fifoCnt;
             decimal dval;
@@ -1654,7 +1654,7 @@ namespace CN4App
                 for (idx = 0; idx < fifoCnt; idx++)
                 {
                     rdCnt = 1;
-                    retval = Tusbs03cn4.Tusbs03cn4_Fifo_Read(DevId, ch, ref rdCnt, CntVal, AddrVal);
+                    retval = Tusbs03cn4.Tusbs03cn4_Fifo_Read(DevId, ch, ref rdCnt, DataH, DataL);
                     if (retval != 0)
                     {
                         ArryMeasTimer[ch].Enabled = false;
@@ -1662,9 +1662,9 @@ namespace CN4App
                         return;
                     }
                     if (rdCnt == 0) { return; }
-                    // The two reads are combined as AddrVal + CntVal * 65536. For example, CntVal
-                    // 2 and AddrVal 100 give 131172. Decimal keeps the sum exact.
-                    dval = (decimal)AddrVal[0] + (decimal)CntVal[0] * 65536;
+                    // The high and low words are combined as DataL + DataH * 65536. For example,
+                    // DataH 2 and DataL 100 give 131172. Decimal keeps the sum exact.
+                    dval = DataL[0] + (decimal)DataH[0] * 65536;
                     ArryLblCount[ch].Text = TimeCharConv(dval, ch);
                     LastCount[ch] = dval;
                 }
@@ -1679,8 +1679,8 @@ namespace CN4App
             int idx;
             // The buffers hold 512 entries, matching the level treated as full. Fifo_Read takes
             // rdCnt as the requested count and returns the count actually read in it.
-            int[] CntVal = new int[512];
-            int[] AddrVal = new int[512];
+            int[] DataH = new int[512];
+            int[] DataL = new int[512];
             decimal dval;
 
             retval = Tusbs03cn4.Tusbs03cn4_Fifo_Cnt(DevId, ch, out rdCnt);
@@ -1700,7 +1700,7 @@ namespace CN4App
 
             if (rdCnt != 0)
             {
-                retval = Tusbs03cn4.Tusbs03cn4_Fifo_Read(DevId, ch, ref rdCnt, CntVal, AddrVal);
+                retval = Tusbs03cn4.Tusbs03cn4_Fifo_Read(DevId, ch, ref rdCnt, DataH, DataL);
                 if (retval != 0)
                 {
                     ArryMeasTimer[ch].Enabled = false;
@@ -1709,7 +1709,7 @@ namespace CN4App
                 }
                 for (idx = 0; idx < rdCnt; idx++)
                 {
-                    dval = (decimal)AddrVal[idx] + (decimal)CntVal[idx] * 65536;
+                    dval = DataL[idx] + (decimal)DataH[idx] * 65536;
                     string TimmJoint;
                     TimmJoint = TimeCharConv(dval, ch);
                     // LastCount must be updated only after TimeCharConv, because the conversion
