@@ -1710,14 +1710,14 @@ namespace CN4App
                 for (idx = 0; idx < rdCnt; idx++)
                 {
                     dval = DataL[idx] + (decimal)DataH[idx] * 65536;
-                    string TimmJoint;
-                    TimmJoint = TimeCharConv(dval, ch);
+                    string TimeStr;
+                    TimeStr = TimeCharConv(dval, ch);
                     // LastCount must be updated only after TimeCharConv, because the conversion
                     // measures from the previous value.
                     LastCount[ch] = dval;
                     // The index is the item count before the add, so rows are numbered from 00000.
-                    ArryListCnt[ch].Items.Add("[" + ArryListCnt[ch].Items.Count.ToString("00000") + "]   " + TimmJoint);
-                    file_w[ch].WriteLine(TimmJoint);
+                    ArryListCnt[ch].Items.Add("[" + ArryListCnt[ch].Items.Count.ToString("00000") + "]   " + TimeStr);
+                    file_w[ch].WriteLine(TimeStr);
                     // The list is capped at 32767 items. LogStop closes the file and stops the
                     // timer, so the method must return at once rather than keep writing.
                     if (ArryListCnt[ch].Items.Count > 32767)
