@@ -1494,11 +1494,10 @@ namespace CN4App
         /// </summary>
         private string GetFileName(string filestr)
         {
-            string tmps = filestr;
             string[] W;
             int E;
 
-            W = tmps.Split(new char[] { '\\' });
+            W = filestr.Split(new char[] { '\\' });
             E = W.Length - 1;
             if (E >= 0) { return W[E]; }
             else { return ""; }
@@ -1540,24 +1539,18 @@ namespace CN4App
             mSec = mSec - Minute * 60000;
             Second = mSec / 1000;
 
-            string TimeFormat;
-            TimeFormat = Hour.ToString() + "時間" + Minute.ToString() + "分" + Second.ToString("0.0000000") + "秒";
-            return TimeFormat;
+            return Hour.ToString() + "時間" + Minute.ToString() + "分" + Second.ToString("0.0000000") + "秒";
         }
         private string SecStyle(decimal mSec)
         {
             decimal Second;
 
             Second = mSec / 1000;
-            string TimeFormat;
-            TimeFormat = Second.ToString("0.0000000") + " s";
-            return TimeFormat;
+            return Second.ToString("0.0000000") + " s";
         }
         private string MSecStyle(decimal mSec)
         {
-            string TimeFormat;
-            TimeFormat = mSec.ToString("0.0000") + " ms";
-            return TimeFormat;
+            return mSec.ToString("0.0000") + " ms";
         }
         /// <summary>
         /// Milliseconds times 1000 gives microseconds with one decimal. For example, 1.2345 ms
@@ -1565,9 +1558,7 @@ namespace CN4App
         /// </summary>
         private string uSecStyle(decimal mSec)
         {
-            string TimeFormat;
-            TimeFormat = (mSec * 1000).ToString("0.0") + " μs";
-            return TimeFormat;
+            return (mSec * 1000).ToString("0.0") + " μs";
         }
 
         private string TimeCharConv(decimal Cnt, short ch)
